@@ -17,7 +17,7 @@ namespace proCRM {
         private System.Windows.Forms.Label label3;
         private System.ComponentModel.Container components;
         private string connStr =
-            "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + System.Windows.Forms.Application.StartupPath.ToString() + "\\proCRM.db " + ";Jet OLEDB:Database Password=<DB_PASSWORD>;Jet OLEDB:Encrypt Database=True";
+            "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + System.Windows.Forms.Application.StartupPath.ToString() + "\\proCRM.db " + ";Jet OLEDB:Database Password=YOUR_DB_PASSWORD;Jet OLEDB:Encrypt Database=True";
         private string connStr_import = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=";
         private int InportCount;
         private string 會員編號 = "";

@@ -694,8 +694,8 @@ namespace proCRM
 		#region "WriteXmlToFile"
 
 		/// <summary>
-		/// NewOpenCHK is true only when a refresh is replacing this form. In that case it closes
-		/// without the prompt and without ending the application.
+		/// NewOpenCHK is true when a refresh is replacing this form, or when the exit was already
+		/// confirmed. In that case it closes without the prompt.
 		/// </summary>
 		private void Form_Call_Closing(object sender, System.ComponentModel.CancelEventArgs e)
 		{
@@ -713,6 +713,8 @@ namespace proCRM
 					MessageBoxDefaultButton.Button1);
 				if (result == DialogResult.Yes)
 				{
+					// Application.Exit raises Closing again; the flag keeps it from asking twice.
+					NewOpenCHK=true;
 					Application.Exit();
 				}
 				else
@@ -796,6 +798,7 @@ namespace proCRM
 				MessageBoxDefaultButton.Button1);
 			if (result == DialogResult.Yes)
 			{
+				NewOpenCHK=true;
 				Application.Exit();
 			}
 		}

@@ -166,13 +166,22 @@ namespace proCRM
 	
 		#endregion
 
+		/// <summary>
+		/// 應用程式的主進入點。
+		/// </summary>
+		[STAThread]
+		static void Main() 
+		{
+			Application.Run(new Form_Login());
+		}
+
         private OleDbConnection conn;
         /// <summary>
-        /// The database file proCRM.DB must sit in the executable's folder. The Jet provider opens
+        /// The database file proCRM.db must sit in the executable's folder. The Jet provider opens
         /// it with the given password and encryption flag.
         /// </summary>
         private string connStr = ("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + Application.StartupPath.ToString() + 
-                            "\\proCRM.DB ;Jet OLEDB:Database Password=YOUR_DB_PASSWORD;Jet OLEDB:Encrypt Database=True");
+                            "\\proCRM.db ;Jet OLEDB:Database Password=YOUR_DB_PASSWORD;Jet OLEDB:Encrypt Database=True");
 
 
         /// <summary>
@@ -268,6 +277,9 @@ namespace proCRM
             // Registration data is loaded before the splash screen. ShowDialog then blocks until
             // the splash is closed, and only then can the login form be used.
             REGREAD();
+            // A database error in REGREAD has already ended the program and disposed this form;
+            // a modal splash would then keep the process alive under Mono.
+            if (this.IsDisposed) return;
 
              Form_Splash formS = new Form_Splash();
             formS.版本.Text = "版本：1.7.2";

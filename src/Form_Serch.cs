@@ -59,7 +59,7 @@ namespace proCRM
         private System.ComponentModel.Container components;
         private string RealPath = "";
         internal bool SelfRun = true;
-        private string connStr = ("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + Application.StartupPath.ToString() + @"\proCRM.db ;Jet OLEDB:Database Password=DB_PASSWORD_PLACEHOLDER;Jet OLEDB:Encrypt Database=True");
+        private string connStr = ("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + Application.StartupPath.ToString() + @"\proCRM.db ;Jet OLEDB:Database Password=YOUR_DB_PASSWORD;Jet OLEDB:Encrypt Database=True");
         private string ShowType = "";
         private DataSet ds = new DataSet();
         /// <summary>
