@@ -1511,7 +1511,7 @@ namespace proCRM
 
 			// Setting the picker raises its ValueChanged, which rewrites 生日 in short date form and
 			// runs 年齡CHK again. The length check keeps short or empty text out of the picker.
-			if (生日.Text.Length>4) { 生日輸入.Text=生日.Text; }
+			if (生日.Text.Length>4) { 生日輸入.Value=Convert.ToDateTime(生日.Text); }
 		}
 
 
@@ -1635,6 +1635,7 @@ namespace proCRM
 			{
 				string zzz = dr["市鄉鎮區"].ToString();
 				string xxx = "";
+				地址_市鄉鎮區.Items.Add(zzz);
 				while (dr.Read() == true)
 				{
 					xxx = dr["市鄉鎮區"].ToString();

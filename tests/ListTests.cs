@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Data;
 using System.Windows.Forms;
 using Xunit;
 
@@ -10,8 +9,6 @@ namespace proCRM.Tests
 	{
 		const string People = "INSERT INTO 人 (姓名, 狀態, 類別, 公司名稱, 地址_直轄縣市) VALUES " +
 			"('王小明', '未聯絡', '客戶', '甲公司', '台北市'), ('李大華', '考慮中', '朋友', '乙公司', '高雄市'), ('陳一', '未聯絡', '客戶', '甲公司', '無');";
-
-		static int Rows(Form form) { return ((DataView)Ui.Get<DataGrid>(form, "dataGrid1").DataSource).Count; }
 
 		static string[] Items(Form form, string menu)
 		{
@@ -32,7 +29,7 @@ namespace proCRM.Tests
 			{
 				Ui.Login("admin", "1234");
 				Form_Call call = Ui.Find<Form_Call>();
-				Assert.Equal(3, Rows(call));
+				Assert.Equal(3, Ui.Rows(call));
 				Assert.Contains("共  3  筆紀錄。", Ui.Get<StatusBar>(call, "statusBar1").Text);
 				Assert.Equal(Sorted("顯示所有狀態", "-", "未聯絡", "考慮中"), Items(call, "menuItem1"));
 				Assert.Equal(Sorted("顯示所有類別", "-", "客戶", "朋友"), Items(call, "menuItem2"));
@@ -43,10 +40,10 @@ namespace proCRM.Tests
 				{
 					if (item.Text == "甲公司") { item.PerformClick(); }
 				}
-				Assert.Equal(2, Rows(call));
+				Assert.Equal(2, Ui.Rows(call));
 				Assert.Equal(" 公司名稱 : [ 甲公司 ]   共  2  筆紀錄。", Ui.Get<StatusBar>(call, "statusBar1").Text);
 				Ui.Click(call, "menuItem7");
-				Assert.Equal(3, Rows(call));
+				Assert.Equal(3, Ui.Rows(call));
 			});
 		}
 

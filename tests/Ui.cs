@@ -78,11 +78,13 @@ namespace proCRM.Tests
 		/// <summary>排定下一個出現的對話框要做的事。</summary>
 		public static void Answer(Action<Form> action) { answers.Enqueue(action); }
 
-		/// <summary>排定按下訊息框的按鈕 (記下其內容)。</summary>
-		public static void Press(DialogResult result)
+		/// <summary>按下訊息框的按鈕 (記下其內容)。</summary>
+		public static Action<Form> Pressing(DialogResult result)
 		{
-			Answer(f => { Messages.Add(Get<string>(f, "msgbox_text")); f.DialogResult = result; });
+			return f => { Messages.Add(Get<string>(f, "msgbox_text")); f.DialogResult = result; };
 		}
+
+		public static void Press(DialogResult result) { Answer(Pressing(result)); }
 
 		static void Respond(object sender, EventArgs e)
 		{
@@ -114,6 +116,17 @@ namespace proCRM.Tests
 			return (T)OpenForms().Find(f => f is T && f.Visible);
 		}
 
+		/// <summary>表單的 dataGrid1 顯示的列數。</summary>
+		public static int Rows(Form form) { return ((System.Data.DataView)Get<DataGrid>(form, "dataGrid1").DataSource).Count; }
+
+		/// <summary>在表單的 dataGrid1 第 row 列的儲存格按下滑鼠。</summary>
+		public static void ClickCell(Form form, int row)
+		{
+			DataGrid grid = Get<DataGrid>(form, "dataGrid1");
+			System.Drawing.Rectangle cell = grid.GetCellBounds(row, 1);
+			Invoke(grid, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, cell.X + 2, cell.Y + 2, 0));
+		}
+
 		/// <summary>處理訊息直到條件成立 (最多十秒)。</summary>
 		public static void Until(Func<bool> condition)
 		{
@@ -142,8 +155,12 @@ namespace proCRM.Tests
 		public static void Click(object target, string name)
 		{
 			object item = Get<object>(target, name);
-			if (item is MenuItem) { ((MenuItem)item).PerformClick(); }
-			else { ((Button)item).PerformClick(); }
+			if (item is MenuItem) { ((MenuItem)item).PerformClick(); return; }
+			Button button = (Button)item;
+			// 按鈕在分頁上時，先切到那一頁 (看不見的按鈕按不下去)。
+			TabPage page = button.Parent as TabPage;
+			if (page != null) { ((TabControl)page.Parent).SelectedTab = page; }
+			button.PerformClick();
 		}
 
 		public static void Invoke(object target, string method, params object[] args)
