@@ -65,18 +65,18 @@ namespace proCRM.Tests
 			});
 		}
 
-		// J2：找不到資料庫時顯示錯誤對話框，回答 否 後程式結束。
+		// J2：找不到資料庫時顯示錯誤對話框；回答 是 把產品網頁交給瀏覽器，程式結束。
 		[Fact]
 		public void MissingDatabaseShowsErrorAndEnds()
 		{
-			Ui.FreshDb();
 			System.IO.File.Delete(Ui.DbPath);
 			Ui.Run(() =>
 			{
-				Ui.Press(DialogResult.No);
+				Ui.Press(DialogResult.Yes);
 				Form_Login login = new Form_Login();
-				Application.Run(login);
+				string address = Ui.Browser(() => Application.Run(login));
 				Assert.StartsWith("系統發生錯誤。", Ui.Messages[0]);
+				Assert.Equal("http://www.vendor.example/software.asp", address);
 				Assert.True(login.IsDisposed);
 			});
 		}

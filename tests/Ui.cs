@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 using Mono.Data.Sqlite;
@@ -27,15 +28,20 @@ namespace proCRM.Tests
 		public static string DbPath { get { return Path.Combine(Application.StartupPath, "proCRM.db"); } }
 
 		/// <summary>以 src/proCRM.sql 建立新的資料庫，再執行測試本身的 SQL。</summary>
-		public static void FreshDb(string sql = "")
+		public static void FreshDb(string sql = "") { MakeDb(DbPath, sql); }
+
+		/// <summary>在 path 以 src/proCRM.sql 建立資料庫檔，再執行 sql。</summary>
+		public static void MakeDb(string path, string sql)
 		{
-			File.Delete(DbPath);
-			Sql(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "proCRM.sql")) + sql);
+			File.Delete(path);
+			Exec(path, File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "proCRM.sql")) + sql);
 		}
 
-		public static object Sql(string sql, params object[] values)
+		public static object Sql(string sql, params object[] values) { return Exec(DbPath, sql, values); }
+
+		public static object Exec(string path, string sql, params object[] values)
 		{
-			using (SqliteConnection cn = new SqliteConnection("Data Source=" + DbPath))
+			using (SqliteConnection cn = new SqliteConnection("Data Source=" + path))
 			{
 				cn.Open();
 				SqliteCommand cmd = new SqliteCommand(sql, cn);
@@ -45,6 +51,37 @@ namespace proCRM.Tests
 				}
 				return cmd.ExecuteScalar();
 			}
+		}
+
+		[DllImport("libc")] static extern int dup(int fd);
+		[DllImport("libc")] static extern int dup2(int fd, int fd2);
+		[DllImport("libc")] static extern int close(int fd);
+
+		/// <summary>執行 act，傳回其間交給瀏覽器替身 (stubs/iexplore.exe，寫到標準錯誤) 的網址。</summary>
+		public static string Browser(Action act)
+		{
+			string log = Path.GetTempFileName();
+			int saved = dup(2);
+			using (FileStream file = new FileStream(log, FileMode.Create, FileAccess.Write, FileShare.ReadWrite))
+			{
+				dup2(file.SafeFileHandle.DangerousGetHandle().ToInt32(), 2);
+				try
+				{
+					act();
+					DateTime end = DateTime.Now.AddSeconds(10);
+					while (!File.ReadAllText(log).Contains("iexplore.exe: ") && DateTime.Now < end) { Thread.Sleep(50); }
+				}
+				finally
+				{
+					dup2(saved, 2);
+					close(saved);
+				}
+			}
+			foreach (string line in File.ReadAllLines(log))
+			{
+				if (line.StartsWith("iexplore.exe: ")) { return line.Substring(14); }
+			}
+			return null;
 		}
 
 		/// <summary>在有自己訊息佇列的新執行緒上執行 body，結束時關閉留下的表單。</summary>
@@ -89,6 +126,8 @@ namespace proCRM.Tests
 		static void Respond(object sender, EventArgs e)
 		{
 			if (answers.Count == 0) { return; }
+			// 同一個對話框 (例如檔案對話框) 可以再次顯示。
+			answered.RemoveWhere(f => !f.Visible);
 			foreach (Form f in OpenForms())
 			{
 				if (f.Modal && f.Visible && answered.Add(f))
