@@ -53,7 +53,7 @@ namespace System.Data.OleDb
 	public class OleDbParameter
 	{
 		internal readonly string ParameterName;
-		public object Value;
+		public object Value { get; set; }
 
 		public OleDbParameter(string name, OleDbType dataType)
 		{
@@ -93,7 +93,7 @@ namespace System.Data.OleDb
 	{
 		private readonly string commandText;
 		internal readonly OleDbConnection Connection;
-		public readonly OleDbParameterCollection Parameters = new OleDbParameterCollection();
+		public OleDbParameterCollection Parameters { get; } = new OleDbParameterCollection();
 
 		public OleDbCommand(string cmdText, OleDbConnection connection)
 		{
@@ -150,7 +150,7 @@ namespace System.Data.OleDb
 
 	public class OleDbDataAdapter
 	{
-		public readonly OleDbCommand SelectCommand;
+		public OleDbCommand SelectCommand { get; }
 
 		public OleDbDataAdapter(string selectCommandText, OleDbConnection selectConnection)
 		{

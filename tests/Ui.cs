@@ -115,7 +115,7 @@ namespace proCRM.Tests
 		/// <summary>排定下一個出現的對話框要做的事。</summary>
 		public static void Answer(Action<Form> action) { answers.Enqueue(action); }
 
-		/// <summary>按下訊息框的按鈕 (記下其內容)。</summary>
+		/// <summary>按下訊息框的按鈕，記下其內容 (Mono 的訊息框把它放在 msgbox_text)。</summary>
 		public static Action<Form> Pressing(DialogResult result)
 		{
 			return f => { Messages.Add(Get<string>(f, "msgbox_text")); f.DialogResult = result; };
