@@ -166,18 +166,6 @@ namespace proCRM.Tests
 			Invoke(grid, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, cell.X + 2, cell.Y + 2, 0));
 		}
 
-		/// <summary>處理訊息直到條件成立 (最多十秒)。</summary>
-		public static void Until(Func<bool> condition)
-		{
-			DateTime end = DateTime.Now.AddSeconds(10);
-			while (!condition() && DateTime.Now < end)
-			{
-				Application.DoEvents();
-				Thread.Sleep(20);
-			}
-			Assert.True(condition(), "條件未成立");
-		}
-
 		public static T Get<T>(object target, string name)
 		{
 			for (Type t = target.GetType(); t != null; t = t.BaseType)
