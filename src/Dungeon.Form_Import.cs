@@ -271,12 +271,9 @@ namespace proCRM {
             // connStr_import is appended to here and reset in the finally block below. Without
             // that reset, a second import would append a second path onto the first.
             connStr_import += 選取檔案.Text.ToString();
-            //資料庫路徑中的「\」替換為「\\」
-            string oldChar = "\\";
-            string newChar = "\\\\";
-            // Every backslash in the connection string is doubled before opening, so C:\a\b.mdb
-            // becomes C:\\a\\b.mdb.
-            string connJEStr = connStr_import.Replace(oldChar, newChar);
+            // The chosen path goes into the connection string as it is, so a network path such as
+            // \\server\share\a.mdb keeps its form.
+            string connJEStr = connStr_import;
             // The source file must contain a table named 人 with every column read below. A missing
             // table or column throws, and the catch reports it as a bad database format.
             string query = "SELECT * FROM 人";

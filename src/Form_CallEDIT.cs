@@ -1324,7 +1324,7 @@ namespace proCRM
 			this.生日.Name = "生日";
 			this.生日.Size = new System.Drawing.Size(84, 25);
 			this.生日.TabIndex = 0;
-			this.生日.TextChanged += new System.EventHandler(this.生日_TextChanged);
+			this.生日.Validated += new System.EventHandler(this.生日_Validated);
 			// 
 			// label25
 			// 
@@ -2076,7 +2076,7 @@ namespace proCRM
 			// --- END --
 		}
 
-		private void DB_INSETDATA()
+		private bool DB_INSETDATA()
 		{
 			string SQLstr;
 			
@@ -2173,12 +2173,14 @@ namespace proCRM
 				cmd.Parameters[ "@備註" ].Value = 備註.Text.ToString();
 
 				cmd.ExecuteNonQuery();	
+				return true;
 			}
 			catch(Exception err)
 			{
-				// A failed insert is reported the same way. Callers such as BTN_NewRecord_Click
-				// still go on to the next step.
+				// A failed insert is reported the same way and returns false, so that callers keep
+				// the form open with what was typed.
 				MessageBox.Show("UPDATA ERR : \r\n " +err.Message);
+				return false;
 			}
 			finally
 			{
@@ -2214,10 +2216,9 @@ namespace proCRM
 					result = MessageBox.Show(this, MsgText, caption, buttons, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1); 
 					if(result == DialogResult.Yes)
 					{
-						DB_INSETDATA();
 						// Marks the round as saved so that a later close does not ask a second
-						// time.
-						NewRecordCHK=true;
+						// time. A failed insert cancels the close instead.
+						if (DB_INSETDATA()) { NewRecordCHK=true; } else { e.Cancel=true; }
 					}
 				}
 			}
@@ -2382,9 +2383,9 @@ namespace proCRM
 				catch (Exception)
 				{
 					MessageBox.Show("日期格式錯誤");
-					// Restores the last good birthday, or clears the box when there is none.
-					// Either change raises 生日_TextChanged again. The restored text parses, and an
-					// empty one takes the no-birthday branch, so this does not repeat.
+					// Restores the last good birthday, or clears the box when there is none, and
+					// shows the status line for it. The restored text parses, and an empty one takes
+					// the no-birthday branch, so this does not repeat.
 					if (OldBrithday != "")
 					{
 						生日.Text = OldBrithday.ToString();
@@ -2393,6 +2394,8 @@ namespace proCRM
 					{
 					生日.Text="";
 					}
+					年齡CHK();
+					return;
 				}
 			}
 			else
@@ -2411,9 +2414,8 @@ namespace proCRM
 			// two characters.
 			if (姓名.Text.Length>0)
 			{
-				DB_INSETDATA();
 				// After the insert, the user either starts another new record or closes the form.
-				New_DATA_Again_CHK();
+				if (DB_INSETDATA()) { New_DATA_Again_CHK(); }
 			}
 			else
 			{
@@ -2565,7 +2567,7 @@ namespace proCRM
 			年齡CHK();
 		}
 
-		private void 生日_TextChanged(object sender, EventArgs e)
+		private void 生日_Validated(object sender, EventArgs e)
 		{
 			年齡CHK();
 		}

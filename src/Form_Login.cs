@@ -231,6 +231,7 @@ namespace proCRM
                     // filled in for the next try.
                     MessageBox.Show("密碼「錯誤」，請重新輸入。");
                     Edit_PWD.Text = "";
+                    LoginTime++;
                 }
                 dReader.Close();
             }
@@ -264,9 +265,8 @@ namespace proCRM
             {
                 conn.Close();
             }
-            LoginTime++;
-            // LoginTime goes up on every attempt that gets this far, whether it matched or not. On
-            // the fifth attempt THIS_OUT(9) shows the too-many-tries message and ends the program.
+            // LoginTime counts only the attempts that did not match. On the fifth failed attempt
+            // THIS_OUT(9) shows the too-many-tries message and ends the program.
             if (LoginTime == 5 )  THIS_OUT(9) ;
 
         }

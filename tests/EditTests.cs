@@ -39,6 +39,35 @@ namespace proCRM.Tests
 			});
 		}
 
+		// J4：新增失敗 (資料庫不在) 時只顯示錯誤，畫面與輸入的資料留下：確定新增不問下一筆，關閉時回答 是 也不關閉。
+		[Fact]
+		public void FailedInsertKeepsContactForm()
+		{
+			Ui.FreshDb();
+			Ui.Run(() =>
+			{
+				Form_Call call = Login();
+				bool keptOpen = false;
+				Ui.Answer(f =>
+				{
+					Ui.Set(f, "姓名", "張三");
+					System.IO.File.Move(Ui.DbPath, Ui.DbPath + ".away");
+					Ui.Click(f, "BTN_NewRecord");
+					f.Close();
+					keptOpen = f.Visible && Get<TextBox>(f, "姓名").Text == "張三";
+					System.IO.File.Move(Ui.DbPath + ".away", Ui.DbPath);
+					f.Close();
+				});
+				foreach (DialogResult r in new[] { DialogResult.OK, DialogResult.Yes, DialogResult.OK, DialogResult.Yes }) { Ui.Press(r); }
+				Ui.Click(call, "menuItem_New_Call_USER");
+				Assert.StartsWith("UPDATA ERR", Ui.Messages[0]);
+				Assert.Equal("您要將目前在新增模式中所輸入的資料儲存嗎？", Ui.Messages[1]);
+				Assert.StartsWith("UPDATA ERR", Ui.Messages[2]);
+				Assert.True(keptOpen);
+				Assert.Equal("張三", Ui.Sql("SELECT 姓名 FROM 人"));
+			});
+		}
+
 		static Form_Call Login()
 		{
 			Ui.Login("admin", "1234");
@@ -71,8 +100,16 @@ namespace proCRM.Tests
 					ToolBar bar = Get<ToolBar>(f, "toolBar1");
 					Ui.Invoke(bar, "OnButtonClick", new ToolBarButtonClickEventArgs(bar.Buttons[2]));
 					Assert.True(bar.Buttons[2].Pushed);
-					Ui.Set(f, "生日", "abcde");
-					Assert.Equal("1990/5/3", Get<TextBox>(f, "生日").Text);
+					// 逐字輸入生日時不檢查，離開欄位才檢查；無法解讀的日期還原為原本的生日，狀態列顯示其年齡。
+					TextBox birthday = Get<TextBox>(f, "生日");
+					birthday.Text = "";
+					foreach (char c in "1985/2/7") { birthday.Text += c; }
+					Ui.Invoke(birthday, "OnValidated", EventArgs.Empty);
+					Assert.EndsWith("   " + (DateTime.Today.Year - 1985) + " 歲 可能是 上班族", Get<StatusBar>(f, "statusBar1").Text);
+					birthday.Text = "abcde";
+					Ui.Invoke(birthday, "OnValidated", EventArgs.Empty);
+					Assert.Equal("1990/5/3", birthday.Text);
+					Assert.Equal("   王小明   男   " + age + " 歲 可能是 上班族", Get<StatusBar>(f, "statusBar1").Text);
 					Ui.Set(f, "姓名", "王大明");
 					f.Close();
 				});

@@ -65,6 +65,27 @@ namespace proCRM.Tests
 			});
 		}
 
+		// J2：錯誤四次後第五次輸入正確密碼，照常登入，不提示次數過多。
+		[Fact]
+		public void RightPasswordAfterFourFailuresLogsIn()
+		{
+			Ui.FreshDb();
+			Ui.Run(() =>
+			{
+				Form_Login login = Ui.Start();
+				for (int i = 0; i < 4; i++) { Ui.Press(DialogResult.OK); }
+				Ui.Set(login, "Edit_ID", "admin");
+				foreach (string pwd in new[] { "x", "x", "x", "x", "1234" })
+				{
+					Ui.Set(login, "Edit_PWD", pwd);
+					Ui.Click(login, "BTN_Login");
+				}
+				Assert.Equal(4, Ui.Messages.Count);
+				Assert.False(login.IsDisposed);
+				Assert.NotNull(Ui.Find<Form_Call>());
+			});
+		}
+
 		// J2：找不到資料庫時顯示錯誤對話框；回答 是 把產品網頁交給瀏覽器，程式結束。
 		[Fact]
 		public void MissingDatabaseShowsErrorAndEnds()
