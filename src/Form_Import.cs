@@ -273,54 +273,53 @@ namespace proCRM {
             connStr_import += 選取檔案.Text.ToString();
             // The chosen path goes into the connection string as it is, so a network path such as
             // \\server\share\a.mdb keeps its form.
-            string connJEStr = connStr_import;
             // The source file must contain a table named 人 with every column read below. A missing
             // table or column throws, and the catch reports it as a bad database format.
             string query = "SELECT * FROM 人";
-            System.Data.OleDb.OleDbConnection objConn = new System.Data.OleDb.OleDbConnection(connJEStr);
+            System.Data.OleDb.OleDbConnection objConn = new System.Data.OleDb.OleDbConnection(connStr_import);
             try {
                  try {
                     //開啟資料庫
                     System.Data.OleDb.OleDbCommand objCmd = new System.Data.OleDb.OleDbCommand(query, objConn);
                     objConn.Open();
-                    System.Data.OleDb.OleDbDataReader str = objCmd.ExecuteReader();
-                    while (str.Read()) {
+                    System.Data.OleDb.OleDbDataReader reader = objCmd.ExecuteReader();
+                    while (reader.Read()) {
                         // The row values go into form fields rather than locals because DB_Writer
                         // reads them from there. Each row overwrites all 32 fields, so the initial
                         // defaults such as 一般, 台灣 and 專科 never reach an insert. An empty (DBNull)
                         // cell becomes "" through ToString.
-                        會員編號 = str["會員編號"].ToString();
-                        上線編號 = str["上線編號"].ToString();
-                        階層 = str["階層"].ToString();
-                        重要 = str["重要"].ToString();
-                        姓名 = str["姓名"].ToString();
-                        性別 = str["性別"].ToString();
-                        生日 = str["生日"].ToString();
-                        血型 = str["血型"].ToString();
-                        狀態 = str["狀態"].ToString();
-                        身分證 = str["身分證"].ToString();
-                        國籍 = str["國籍"].ToString();
-                        類別 = str["類別"].ToString();
-                        職業 = str["職業"].ToString();
-                        公司名稱 = str["公司名稱"].ToString();
-                        職稱 = str["職稱"].ToString();
-                        EMAIL = str["EMAIL"].ToString();
-                        EMAIL二 = str["EMAIL二"].ToString();
-                        電話_住電 = str["電話_住電"].ToString();
-                        電話_手機 = str["電話_手機"].ToString();
-                        電話_手機二 = str["電話_手機二"].ToString();
-                        電話_公司 = str["電話_公司"].ToString();
-                        電話_分機 = str["電話_分機"].ToString();
-                        地址_直轄縣市 = str["地址_直轄縣市"].ToString();
-                        地址_市鄉鎮區 = str["地址_市鄉鎮區"].ToString();
-                        地址_門牌號碼 = str["地址_門牌號碼"].ToString();
-                        學歷 = str["學歷"].ToString();
-                        學校 = str["學校"].ToString();
-                        科系 = str["科系"].ToString();
-                        家庭資訊 = str["家庭資訊"].ToString();
-                        興趣 = str["興趣"].ToString();
-                        聯繫紀錄 = str["聯繫紀錄"].ToString();
-                        備註 = str["備註"].ToString();
+                        會員編號 = reader["會員編號"].ToString();
+                        上線編號 = reader["上線編號"].ToString();
+                        階層 = reader["階層"].ToString();
+                        重要 = reader["重要"].ToString();
+                        姓名 = reader["姓名"].ToString();
+                        性別 = reader["性別"].ToString();
+                        生日 = reader["生日"].ToString();
+                        血型 = reader["血型"].ToString();
+                        狀態 = reader["狀態"].ToString();
+                        身分證 = reader["身分證"].ToString();
+                        國籍 = reader["國籍"].ToString();
+                        類別 = reader["類別"].ToString();
+                        職業 = reader["職業"].ToString();
+                        公司名稱 = reader["公司名稱"].ToString();
+                        職稱 = reader["職稱"].ToString();
+                        EMAIL = reader["EMAIL"].ToString();
+                        EMAIL二 = reader["EMAIL二"].ToString();
+                        電話_住電 = reader["電話_住電"].ToString();
+                        電話_手機 = reader["電話_手機"].ToString();
+                        電話_手機二 = reader["電話_手機二"].ToString();
+                        電話_公司 = reader["電話_公司"].ToString();
+                        電話_分機 = reader["電話_分機"].ToString();
+                        地址_直轄縣市 = reader["地址_直轄縣市"].ToString();
+                        地址_市鄉鎮區 = reader["地址_市鄉鎮區"].ToString();
+                        地址_門牌號碼 = reader["地址_門牌號碼"].ToString();
+                        學歷 = reader["學歷"].ToString();
+                        學校 = reader["學校"].ToString();
+                        科系 = reader["科系"].ToString();
+                        家庭資訊 = reader["家庭資訊"].ToString();
+                        興趣 = reader["興趣"].ToString();
+                        聯繫紀錄 = reader["聯繫紀錄"].ToString();
+                        備註 = reader["備註"].ToString();
                         // The count goes up before the write so DB_Writer can show it as the row's
                         // 1-based number. DB_Writer takes it back down if the insert fails. For
                         // example, with three rows where the second fails, the lines read 1 and 2
@@ -328,7 +327,7 @@ namespace proCRM {
                         InportCount++;
                         DB_Writer();
                     }
-                    str.Close();
+                    reader.Close();
                     匯入顯示.Items.Add("");
                     匯入顯示.Items.Add("======================");
                     // The total counts only rows whose insert succeeded, because a failed insert
