@@ -544,13 +544,13 @@ namespace proCRM
             // each name unique.
             if (reader.Read())
             {
-                string str2 = reader["直轄縣市"].ToString();
-                string str3 = "";
-                this.地址_直轄縣市.Items.Add(str2);
+                string firstValue = reader["直轄縣市"].ToString();
+                string nextValue = "";
+                this.地址_直轄縣市.Items.Add(firstValue);
                 while (reader.Read())
                 {
-                    str3 = reader["直轄縣市"].ToString();
-                    if (str3 != str2)
+                    nextValue = reader["直轄縣市"].ToString();
+                    if (nextValue != firstValue)
                     {
                         this.地址_直轄縣市.Items.Add(reader["直轄縣市"].ToString());
                     }
@@ -577,13 +577,13 @@ namespace proCRM
             OleDbDataReader reader = selectCommand.ExecuteReader();
             if (reader.Read())
             {
-                string str2 = reader["市鄉鎮區"].ToString();
-                string str3 = "";
-                this.地址_市鄉鎮區.Items.Add(str2);
+                string firstValue = reader["市鄉鎮區"].ToString();
+                string nextValue = "";
+                this.地址_市鄉鎮區.Items.Add(firstValue);
                 while (reader.Read())
                 {
-                    str3 = reader["市鄉鎮區"].ToString();
-                    if (str3 != str2)
+                    nextValue = reader["市鄉鎮區"].ToString();
+                    if (nextValue != firstValue)
                     {
                         this.地址_市鄉鎮區.Items.Add(reader["市鄉鎮區"].ToString());
                     }
@@ -609,13 +609,13 @@ namespace proCRM
             // match the first value read.
             if (reader.Read())
             {
-                string str2 = reader["類別"].ToString();
-                string str3 = "";
-                this.類別.Items.Add(str2);
+                string firstValue = reader["類別"].ToString();
+                string nextValue = "";
+                this.類別.Items.Add(firstValue);
                 while (reader.Read())
                 {
-                    str3 = reader["類別"].ToString();
-                    if (str3 != str2)
+                    nextValue = reader["類別"].ToString();
+                    if (nextValue != firstValue)
                     {
                         this.類別.Items.Add(reader["類別"].ToString());
                     }
@@ -635,13 +635,13 @@ namespace proCRM
             OleDbDataReader reader = selectCommand.ExecuteReader();
             if (reader.Read())
             {
-                string str2 = reader["狀態"].ToString();
-                string str3 = "";
-                this.狀態.Items.Add(str2);
+                string firstValue = reader["狀態"].ToString();
+                string nextValue = "";
+                this.狀態.Items.Add(firstValue);
                 while (reader.Read())
                 {
-                    str3 = reader["狀態"].ToString();
-                    if (str3 != str2)
+                    nextValue = reader["狀態"].ToString();
+                    if (nextValue != firstValue)
                     {
                         this.狀態.Items.Add(reader["狀態"].ToString());
                     }
@@ -661,13 +661,13 @@ namespace proCRM
             OleDbDataReader reader = selectCommand.ExecuteReader();
             if (reader.Read())
             {
-                string str2 = reader["職業"].ToString();
-                string str3 = "";
-                this.職業.Items.Add(str2);
+                string firstValue = reader["職業"].ToString();
+                string nextValue = "";
+                this.職業.Items.Add(firstValue);
                 while (reader.Read())
                 {
-                    str3 = reader["職業"].ToString();
-                    if (str3 != str2)
+                    nextValue = reader["職業"].ToString();
+                    if (nextValue != firstValue)
                     {
                         this.職業.Items.Add(reader["職業"].ToString());
                     }
@@ -687,13 +687,13 @@ namespace proCRM
             OleDbDataReader reader = selectCommand.ExecuteReader();
             if (reader.Read())
             {
-                string str2 = reader["公司名稱"].ToString();
-                string str3 = "";
-                this.公司名稱.Items.Add(str2);
+                string firstValue = reader["公司名稱"].ToString();
+                string nextValue = "";
+                this.公司名稱.Items.Add(firstValue);
                 while (reader.Read())
                 {
-                    str3 = reader["公司名稱"].ToString();
-                    if (str3 != str2)
+                    nextValue = reader["公司名稱"].ToString();
+                    if (nextValue != firstValue)
                     {
                         this.公司名稱.Items.Add(reader["公司名稱"].ToString());
                     }
@@ -713,13 +713,13 @@ namespace proCRM
             OleDbDataReader reader = selectCommand.ExecuteReader();
             if (reader.Read())
             {
-                string str2 = reader["職稱"].ToString();
-                string str3 = "";
-                this.職稱.Items.Add(str2);
+                string firstValue = reader["職稱"].ToString();
+                string nextValue = "";
+                this.職稱.Items.Add(firstValue);
                 while (reader.Read())
                 {
-                    str3 = reader["職稱"].ToString();
-                    if (str3 != str2)
+                    nextValue = reader["職稱"].ToString();
+                    if (nextValue != firstValue)
                     {
                         this.職稱.Items.Add(reader["職稱"].ToString());
                     }
@@ -739,13 +739,13 @@ namespace proCRM
             OleDbDataReader reader = selectCommand.ExecuteReader();
             if (reader.Read())
             {
-                string str2 = reader["學校"].ToString();
-                string str3 = "";
-                this.學校.Items.Add(str2);
+                string firstValue = reader["學校"].ToString();
+                string nextValue = "";
+                this.學校.Items.Add(firstValue);
                 while (reader.Read())
                 {
-                    str3 = reader["學校"].ToString();
-                    if (str3 != str2)
+                    nextValue = reader["學校"].ToString();
+                    if (nextValue != firstValue)
                     {
                         this.學校.Items.Add(reader["學校"].ToString());
                     }
@@ -765,13 +765,13 @@ namespace proCRM
             OleDbDataReader reader = selectCommand.ExecuteReader();
             if (reader.Read())
             {
-                string str2 = reader["科系"].ToString();
-                string str3 = "";
-                this.科系.Items.Add(str2);
+                string firstValue = reader["科系"].ToString();
+                string nextValue = "";
+                this.科系.Items.Add(firstValue);
                 while (reader.Read())
                 {
-                    str3 = reader["科系"].ToString();
-                    if (str3 != str2)
+                    nextValue = reader["科系"].ToString();
+                    if (nextValue != firstValue)
                     {
                         this.科系.Items.Add(reader["科系"].ToString());
                     }
@@ -791,13 +791,13 @@ namespace proCRM
             OleDbDataReader reader = selectCommand.ExecuteReader();
             if (reader.Read())
             {
-                string str2 = reader["會員編號"].ToString();
-                string str3 = "";
-                this.會員編號.Items.Add(str2);
+                string firstValue = reader["會員編號"].ToString();
+                string nextValue = "";
+                this.會員編號.Items.Add(firstValue);
                 while (reader.Read())
                 {
-                    str3 = reader["會員編號"].ToString();
-                    if (str3 != str2)
+                    nextValue = reader["會員編號"].ToString();
+                    if (nextValue != firstValue)
                     {
                         this.會員編號.Items.Add(reader["會員編號"].ToString());
                     }
@@ -821,13 +821,13 @@ namespace proCRM
             OleDbDataReader reader = selectCommand.ExecuteReader();
             if (reader.Read())
             {
-                string str2 = reader["國家"].ToString();
-                string str3 = "";
-                this.國籍.Items.Add(str2);
+                string firstValue = reader["國家"].ToString();
+                string nextValue = "";
+                this.國籍.Items.Add(firstValue);
                 while (reader.Read())
                 {
-                    str3 = reader["國家"].ToString();
-                    if (str3 != str2)
+                    nextValue = reader["國家"].ToString();
+                    if (nextValue != firstValue)
                     {
                         this.國籍.Items.Add(reader["國家"].ToString());
                     }
@@ -930,7 +930,7 @@ namespace proCRM
             // without a leading AND. With CHk "24", the text becomes WHERE 狀態 = ? AND 性別 = ?.
             if (this.CHk.Length > 0)
             {
-                string str2 = this.CHk.Substring(0, 1).ToString();
+                string firstCode = this.CHk.Substring(0, 1);
                 cmdText = cmdText + " WHERE ";
                 // Category is always first in the order, so it never takes an AND.
                 if (this.類別.Text.Length > 0)
@@ -940,7 +940,7 @@ namespace proCRM
                 }
                 if (this.狀態.Text.Length > 0)
                 {
-                    if (str2 == "2")
+                    if (firstCode == "2")
                     {
                         cmdText = cmdText + " 狀態 = ?";
                     }
@@ -952,7 +952,7 @@ namespace proCRM
                 }
                 if (this.重要.Text.Length > 0)
                 {
-                    if (str2 == "3")
+                    if (firstCode == "3")
                     {
                         cmdText = cmdText + " 重要 = ?";
                     }
@@ -964,7 +964,7 @@ namespace proCRM
                 }
                 if (this.性別.Text.Length > 0)
                 {
-                    if (str2 == "4")
+                    if (firstCode == "4")
                     {
                         cmdText = cmdText + " 性別 = ?";
                     }
@@ -976,7 +976,7 @@ namespace proCRM
                 }
                 if (this.國籍.Text.Length > 0)
                 {
-                    if (str2 == "5")
+                    if (firstCode == "5")
                     {
                         cmdText = cmdText + " 國籍 = ?";
                     }
@@ -988,7 +988,7 @@ namespace proCRM
                 }
                 if (this.地址_直轄縣市.Text.Length > 0)
                 {
-                    if (str2 == "6")
+                    if (firstCode == "6")
                     {
                         cmdText = cmdText + " 地址_直轄縣市 = ?";
                     }
@@ -1000,7 +1000,7 @@ namespace proCRM
                 }
                 if (this.地址_市鄉鎮區.Text.Length > 0)
                 {
-                    if (str2 == "7")
+                    if (firstCode == "7")
                     {
                         cmdText = cmdText + " 地址_市鄉鎮區 = ?";
                     }
@@ -1012,7 +1012,7 @@ namespace proCRM
                 }
                 if (this.職業.Text.Length > 0)
                 {
-                    if (str2 == "8")
+                    if (firstCode == "8")
                     {
                         cmdText = cmdText + " 職業 = ?";
                     }
@@ -1024,7 +1024,7 @@ namespace proCRM
                 }
                 if (this.公司名稱.Text.Length > 0)
                 {
-                    if (str2 == "9")
+                    if (firstCode == "9")
                     {
                         cmdText = cmdText + " 公司名稱 = ?";
                     }
@@ -1036,7 +1036,7 @@ namespace proCRM
                 }
                 if (this.職稱.Text.Length > 0)
                 {
-                    if (str2 == "A")
+                    if (firstCode == "A")
                     {
                         cmdText = cmdText + " 職稱 = ?";
                     }
@@ -1048,7 +1048,7 @@ namespace proCRM
                 }
                 if (this.學歷.Text.Length > 0)
                 {
-                    if (str2 == "B")
+                    if (firstCode == "B")
                     {
                         cmdText = cmdText + " 學歷 = ?";
                     }
@@ -1060,7 +1060,7 @@ namespace proCRM
                 }
                 if (this.學校.Text.Length > 0)
                 {
-                    if (str2 == "C")
+                    if (firstCode == "C")
                     {
                         cmdText = cmdText + " 學校 = ?";
                     }
@@ -1072,7 +1072,7 @@ namespace proCRM
                 }
                 if (this.科系.Text.Length > 0)
                 {
-                    if (str2 == "D")
+                    if (firstCode == "D")
                     {
                         cmdText = cmdText + " 科系 = ?";
                     }
@@ -1084,7 +1084,7 @@ namespace proCRM
                 }
                 if (this.會員編號.Text.Length > 0)
                 {
-                    if (str2 == "E")
+                    if (firstCode == "E")
                     {
                         cmdText = cmdText + " 會員編號 = ?";
                     }
@@ -1096,7 +1096,7 @@ namespace proCRM
                 }
                 if (this.階層.Text.Length > 0)
                 {
-                    if (str2 == "F")
+                    if (firstCode == "F")
                     {
                         cmdText = cmdText + " 階層 = ?";
                     }
@@ -1147,11 +1147,11 @@ namespace proCRM
         /// </summary>
         private void AutoFitDataGrid(DataGrid oDataGrid, DataTable oData, int nColumnPadding)
         {
-            int num;
-            int num2;
+            int nSizeByContent;
+            int nSizeByHeader;
             Graphics graphics = null;
-            string str2 = "";
-            string str3 = "";
+            string sValue = "";
+            string sCell = "";
             DataGridTableStyle style = new DataGridTableStyle(true);
             // The style only applies when its MappingName equals the bound table's name.
             style.MappingName = oData.TableName;
@@ -1160,54 +1160,41 @@ namespace proCRM
             try
             {
                 graphics = base.CreateGraphics();
-                IEnumerator enumerator = oDataGrid.TableStyles[0].GridColumnStyles.GetEnumerator();
-                try
+                foreach (DataGridColumnStyle dgcs in oDataGrid.TableStyles[0].GridColumnStyles)
                 {
-                    while (enumerator.MoveNext())
+                    foreach (DataRow row in oData.Rows)
                     {
-                        DataGridColumnStyle current = (DataGridColumnStyle)enumerator.Current;
-                        foreach (DataRow row in oData.Rows)
+                        try
                         {
-                            try
+                            sCell = row[dgcs.MappingName].ToString().Trim();
+                            // Longest is judged by character count. The pixel width is
+                            // measured only for the chosen string.
+                            if (sValue.Length < sCell.Length)
                             {
-                                str3 = row[current.MappingName].ToString().Trim();
-                                // Longest is judged by character count. The pixel width is
-                                // measured only for the chosen string.
-                                if (str2.Length < str3.Length)
-                                {
-                                    str2 = str3;
-                                }
-                            }
-                            catch
-                            {
-                                // If a column cannot be read in a row, the candidate is reset, and
-                                // the scan continues with the following rows.
-                                str2 = "";
+                                sValue = sCell;
                             }
                         }
-                        SizeF ef = graphics.MeasureString(str2, oDataGrid.Font);
-                        Size size = Size.Truncate(ef);
-                        num = size.Width + nColumnPadding;
-                        num2 = Size.Truncate(graphics.MeasureString(current.HeaderText, oDataGrid.HeaderFont)).Width + nColumnPadding;
-                        if (num2 > num)
+                        catch
                         {
-                            current.Width = num2 + 10;
+                            // If a column cannot be read in a row, the candidate is reset, and
+                            // the scan continues with the following rows.
+                            sValue = "";
                         }
-                        else
-                        {
-                            current.Width = num + 20;
-                        }
-                        // Resets the candidate so each column is measured on its own values.
-                        str2 = "";
                     }
-                }
-                finally
-                {
-                    IDisposable disposable = enumerator as IDisposable;
-                    if (disposable != null)
+                    SizeF sizeF = graphics.MeasureString(sValue, oDataGrid.Font);
+                    Size size = Size.Truncate(sizeF);
+                    nSizeByContent = size.Width + nColumnPadding;
+                    nSizeByHeader = Size.Truncate(graphics.MeasureString(dgcs.HeaderText, oDataGrid.HeaderFont)).Width + nColumnPadding;
+                    if (nSizeByHeader > nSizeByContent)
                     {
-                        disposable.Dispose();
+                        dgcs.Width = nSizeByHeader + 10;
                     }
+                    else
+                    {
+                        dgcs.Width = nSizeByContent + 20;
+                    }
+                    // Resets the candidate so each column is measured on its own values.
+                    sValue = "";
                 }
             }
             catch
@@ -1325,7 +1312,7 @@ namespace proCRM
         {
             if (thisDataSet != null)
             {
-                string path = (Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory).ToString() + @"\proCRM_DB.xml").ToString();
+                string path = Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory) + @"\proCRM_DB.xml";
                 FileStream w = new FileStream(path, FileMode.Create);
                 thisDataSet.WriteXml(w);
                 w.Close();
@@ -1358,17 +1345,16 @@ namespace proCRM
         /// Deletes one person by AutoNo. Each call opens and closes its own connection. A failure
         /// shows a message and returns, so the remaining rows in a batch are still attempted.
         /// </summary>
-        private void DB_DEL(int x)
+        private void DB_DEL(int USER_ID)
         {
-            int num = x;
             OleDbConnection connection = new OleDbConnection(this.connStr);
             try
             {
                 connection.Open();
-                string cmdText = "Delete From 人 Where AutoNo= " + num;
+                string cmdText = "Delete From 人 Where AutoNo= " + USER_ID;
                 OleDbCommand command = new OleDbCommand(cmdText, connection);
                 command.Parameters.Add(new OleDbParameter("@USER_ID", OleDbType.Integer));
-                command.Parameters["@USER_ID"].Value = x;
+                command.Parameters["@USER_ID"].Value = USER_ID;
                 command.ExecuteNonQuery();
             }
             catch (Exception exception)
