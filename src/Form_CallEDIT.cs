@@ -1596,15 +1596,15 @@ namespace proCRM
 			dr = cmd.ExecuteReader();
 			if (dr.Read() == true)
 			{
-				string zzz = dr["直轄縣市"].ToString();
-				string xxx = "";
+				string firstValue = dr["直轄縣市"].ToString();
+				string nextValue = "";
 				// The first city is added before the loop. Later rows are added when they differ
 				// from that first value.
-				地址_直轄縣市.Items.Add(zzz);
+				地址_直轄縣市.Items.Add(firstValue);
 				while (dr.Read() == true)
 				{
-					xxx = dr["直轄縣市"].ToString();
-					if (xxx != zzz) { 地址_直轄縣市.Items.Add(dr["直轄縣市"].ToString()); }
+					nextValue = dr["直轄縣市"].ToString();
+					if (nextValue != firstValue) { 地址_直轄縣市.Items.Add(dr["直轄縣市"].ToString()); }
 				}
 			}
 			dr.Close();
@@ -1633,13 +1633,13 @@ namespace proCRM
 			dr = cmd.ExecuteReader();
 			if (dr.Read() == true)
 			{
-				string zzz = dr["市鄉鎮區"].ToString();
-				string xxx = "";
-				地址_市鄉鎮區.Items.Add(zzz);
+				string firstValue = dr["市鄉鎮區"].ToString();
+				string nextValue = "";
+				地址_市鄉鎮區.Items.Add(firstValue);
 				while (dr.Read() == true)
 				{
-					xxx = dr["市鄉鎮區"].ToString();
-					if (xxx != zzz) { 地址_市鄉鎮區.Items.Add(dr["市鄉鎮區"].ToString()); }
+					nextValue = dr["市鄉鎮區"].ToString();
+					if (nextValue != firstValue) { 地址_市鄉鎮區.Items.Add(dr["市鄉鎮區"].ToString()); }
 				}
 			}
 			dr.Close();
@@ -1664,13 +1664,13 @@ namespace proCRM
 			dr = cmd.ExecuteReader();
 			if (dr.Read() == true)
 			{
-				string zzz = dr["類別"].ToString();
-				string xxx = "";
-				類別.Items.Add(zzz);
+				string firstValue = dr["類別"].ToString();
+				string nextValue = "";
+				類別.Items.Add(firstValue);
 				while (dr.Read() == true)
 				{
-					xxx = dr["類別"].ToString();
-					if (xxx != zzz) { 類別.Items.Add(dr["類別"].ToString()); }
+					nextValue = dr["類別"].ToString();
+					if (nextValue != firstValue) { 類別.Items.Add(dr["類別"].ToString()); }
 				}
 			}
 			dr.Close();
@@ -1691,13 +1691,13 @@ namespace proCRM
 			dr = cmd.ExecuteReader();
 			if (dr.Read() == true)
 			{
-				string zzz = dr["狀態"].ToString();
-				string xxx = "";
-				狀態.Items.Add(zzz);
+				string firstValue = dr["狀態"].ToString();
+				string nextValue = "";
+				狀態.Items.Add(firstValue);
 				while (dr.Read() == true)
 				{
-					xxx = dr["狀態"].ToString();
-					if (xxx != zzz) { this.狀態.Items.Add(dr["狀態"].ToString()); }
+					nextValue = dr["狀態"].ToString();
+					if (nextValue != firstValue) { this.狀態.Items.Add(dr["狀態"].ToString()); }
 				}
 			}
 			dr.Close();
@@ -1718,13 +1718,13 @@ namespace proCRM
 			dr = cmd.ExecuteReader();
 			if (dr.Read() == true)
 			{
-				string zzz = dr["職業"].ToString();
-				string xxx = "";
-				職業.Items.Add(zzz);
+				string firstValue = dr["職業"].ToString();
+				string nextValue = "";
+				職業.Items.Add(firstValue);
 				while (dr.Read() == true)
 				{
-					xxx = dr["職業"].ToString();
-					if (xxx != zzz) { 職業.Items.Add(dr["職業"].ToString()); }
+					nextValue = dr["職業"].ToString();
+					if (nextValue != firstValue) { 職業.Items.Add(dr["職業"].ToString()); }
 				}
 			}
 			dr.Close();
@@ -1745,13 +1745,13 @@ namespace proCRM
 			dr = cmd.ExecuteReader();
 			if (dr.Read() == true)
 			{
-				string zzz = dr["公司名稱"].ToString();
-				string xxx = "";
-				公司名稱.Items.Add(zzz);
+				string firstValue = dr["公司名稱"].ToString();
+				string nextValue = "";
+				公司名稱.Items.Add(firstValue);
 				while (dr.Read() == true)
 				{
-					xxx = dr["公司名稱"].ToString();
-					if (xxx != zzz) { 公司名稱.Items.Add(dr["公司名稱"].ToString()); }
+					nextValue = dr["公司名稱"].ToString();
+					if (nextValue != firstValue) { 公司名稱.Items.Add(dr["公司名稱"].ToString()); }
 				}
 			}
 			dr.Close();
@@ -1772,13 +1772,13 @@ namespace proCRM
 			dr = cmd.ExecuteReader();
 			if (dr.Read() == true)
 			{
-				string zzz = dr["職稱"].ToString();
-				string xxx = "";
-				職稱.Items.Add(zzz);
+				string firstValue = dr["職稱"].ToString();
+				string nextValue = "";
+				職稱.Items.Add(firstValue);
 				while (dr.Read() == true)
 				{
-					xxx = dr["職稱"].ToString();
-					if (xxx != zzz) { 職稱.Items.Add(dr["職稱"].ToString()); }
+					nextValue = dr["職稱"].ToString();
+					if (nextValue != firstValue) { 職稱.Items.Add(dr["職稱"].ToString()); }
 				}
 			}
 			dr.Close();
@@ -1799,13 +1799,13 @@ namespace proCRM
 			dr = cmd.ExecuteReader();
 			if (dr.Read() == true)
 			{
-				string zzz = dr["學校"].ToString();
-				string xxx = "";
-				學校.Items.Add(zzz);
+				string firstValue = dr["學校"].ToString();
+				string nextValue = "";
+				學校.Items.Add(firstValue);
 				while (dr.Read() == true)
 				{
-					xxx = dr["學校"].ToString();
-					if (xxx != zzz) { 學校.Items.Add(dr["學校"].ToString()); }
+					nextValue = dr["學校"].ToString();
+					if (nextValue != firstValue) { 學校.Items.Add(dr["學校"].ToString()); }
 				}
 			}
 			dr.Close();
@@ -1826,13 +1826,13 @@ namespace proCRM
 			dr = cmd.ExecuteReader();
 			if (dr.Read() == true)
 			{
-				string zzz = dr["科系"].ToString();
-				string xxx = "";
-				科系.Items.Add(zzz);
+				string firstValue = dr["科系"].ToString();
+				string nextValue = "";
+				科系.Items.Add(firstValue);
 				while (dr.Read() == true)
 				{
-					xxx = dr["科系"].ToString();
-					if (xxx != zzz) { 科系.Items.Add(dr["科系"].ToString()); }
+					nextValue = dr["科系"].ToString();
+					if (nextValue != firstValue) { 科系.Items.Add(dr["科系"].ToString()); }
 				}
 			}
 			dr.Close();
@@ -1855,13 +1855,13 @@ namespace proCRM
 			dr = cmd.ExecuteReader();
 			if (dr.Read() == true)
 			{
-				string zzz = dr["會員編號"].ToString();
-				string xxx = "";
-				上線編號.Items.Add(zzz);
+				string firstValue = dr["會員編號"].ToString();
+				string nextValue = "";
+				上線編號.Items.Add(firstValue);
 				while (dr.Read() == true)
 				{
-					xxx = dr["會員編號"].ToString();
-					if (xxx != zzz) { 上線編號.Items.Add(dr["會員編號"].ToString()); }
+					nextValue = dr["會員編號"].ToString();
+					if (nextValue != firstValue) { 上線編號.Items.Add(dr["會員編號"].ToString()); }
 				}
 			}
 			dr.Close();
@@ -1883,13 +1883,13 @@ namespace proCRM
 			dr = cmd.ExecuteReader();
 			if (dr.Read() == true)
 			{
-				string zzz = dr["國家"].ToString();
-				string xxx = "";
-				國籍.Items.Add(zzz);
+				string firstValue = dr["國家"].ToString();
+				string nextValue = "";
+				國籍.Items.Add(firstValue);
 				while (dr.Read() == true)
 				{
-					xxx = dr["國家"].ToString();
-					if (xxx != zzz) { 國籍.Items.Add(dr["國家"].ToString()); }
+					nextValue = dr["國家"].ToString();
+					if (nextValue != firstValue) { 國籍.Items.Add(dr["國家"].ToString()); }
 				}
 			}
 			dr.Close();
@@ -2230,7 +2230,7 @@ namespace proCRM
 			{
 				// Releases all eight buttons, separators included, so that only the clicked one
 				// stays pushed.
-				for ( int i=0 ; i != 8 ; i++ )
+				for ( int i=0 ; i != toolBar1.Buttons.Count ; i++ )
 				{
 					toolBar1.Buttons[i].Pushed = false;			// 所有按鈕重置為 不按下
 				}
@@ -2368,7 +2368,7 @@ namespace proCRM
 					DateTime XNow= DateTime.Today ;
 					// Age is the difference of calendar years only, not of birthdays passed. A
 					// birth late in one year and a today early in the next give 1.
-					xage = Convert.ToInt32((XNow.Year).ToString()) - Convert.ToInt32((XBir.Year).ToString()) ;
+					xage = XNow.Year - XBir.Year ;
 					// Bands: 0 newborn, 1 to 5, 6 to 11, 12 to 15, 16 to 18, 19 to 25, 26 to 99.
 					// Anything above 99 or below 0, such as a future date, gets the last text.
 					if (xage==0) { age= xage.ToString()+" 歲 新生兒" ; }
@@ -2489,19 +2489,19 @@ namespace proCRM
 		private void BTN_聯繫紀錄_NOW_Click(object sender, EventArgs e)
 		{
 			// Uses the current culture's date and time format.
-			string kkk = System.DateTime.Now.ToString();
+			string nowText = System.DateTime.Now.ToString();
 
 			// Past five characters a new line is started, so each timestamp begins its own line.
 			// Shorter text is appended on the same line.
 			if (聯繫紀錄.Text.Length>5) 
 			{
 				//換行
-				聯繫紀錄.Text+="\r\n"+kkk.ToString();
+				聯繫紀錄.Text+="\r\n"+nowText.ToString();
 			}
 			else
 			{
 				//不換行
-				聯繫紀錄.Text+=kkk.ToString();
+				聯繫紀錄.Text+=nowText.ToString();
 			}
 
 		}
