@@ -523,55 +523,55 @@ namespace proCRM
 			// everything after that marker is the caption. For example, with a 40-character string
 			// where "Text: " starts at index 33, the length is 40 - 33 - 6 = 1 character. The same
 			// steps repeat in the three handlers below.
-			string strText1 = sender.ToString();
-			string text1 = "Text: ";
-			int int1Length=text1.Length;
-			int int1consubLength=strText1.Length;
-			int int1ntFirst= strText1.ToString().IndexOf(text1);
-			int int1 = int1consubLength -int1ntFirst- int1Length;
-			string mes1 = strText1.Substring(int1ntFirst+int1Length,int1);
+			string itemText = sender.ToString();
+			string marker = "Text: ";
+			int markerLength=marker.Length;
+			int itemTextLength=itemText.Length;
+			int markerIndex= itemText.ToString().IndexOf(marker);
+			int captionLength = itemTextLength -markerIndex- markerLength;
+			string itemCaption = itemText.Substring(markerIndex+markerLength,captionLength);
 			// DB_Show does not write the ShowType field, because its parameter of the same name
 			// hides the field. The handler sets the field first so that a later refresh can repeat
 			// this filter.
 			ShowType="狀態";
-			DB_Show(mes1.ToString(),"狀態");	
+			DB_Show(itemCaption.ToString(),"狀態");	
 
 		}
 		protected void menuItemOpen類別_Click (object sender, System.EventArgs e) 
 		{
-			string strText1 = sender.ToString();
-			string text1 = "Text: ";
-			int int1Length=text1.Length;
-			int int1consubLength=strText1.Length;
-			int int1ntFirst= strText1.ToString().IndexOf(text1);
-			int int1 = int1consubLength -int1ntFirst- int1Length;
-			string mes1 = strText1.Substring(int1ntFirst+int1Length,int1);
+			string itemText = sender.ToString();
+			string marker = "Text: ";
+			int markerLength=marker.Length;
+			int itemTextLength=itemText.Length;
+			int markerIndex= itemText.ToString().IndexOf(marker);
+			int captionLength = itemTextLength -markerIndex- markerLength;
+			string itemCaption = itemText.Substring(markerIndex+markerLength,captionLength);
 			ShowType="類別";
-			DB_Show(mes1.ToString(),"類別");	
+			DB_Show(itemCaption.ToString(),"類別");	
 		}
 		protected void menuItemOpen公司_Click (object sender, System.EventArgs e) 
 		{
-			string strText1 = sender.ToString();
-			string text1 = "Text: ";
-			int int1Length=text1.Length;
-			int int1consubLength=strText1.Length;
-			int int1ntFirst= strText1.ToString().IndexOf(text1);
-			int int1 = int1consubLength -int1ntFirst- int1Length;
-			string mes1 = strText1.Substring(int1ntFirst+int1Length,int1);
+			string itemText = sender.ToString();
+			string marker = "Text: ";
+			int markerLength=marker.Length;
+			int itemTextLength=itemText.Length;
+			int markerIndex= itemText.ToString().IndexOf(marker);
+			int captionLength = itemTextLength -markerIndex- markerLength;
+			string itemCaption = itemText.Substring(markerIndex+markerLength,captionLength);
 			ShowType="公司名稱";
-			DB_Show(mes1.ToString(),"公司名稱");	
+			DB_Show(itemCaption.ToString(),"公司名稱");	
 		}
 		protected void menuItemOpen地址_Click (object sender, System.EventArgs e) 
 		{
-			string strText1 = sender.ToString();
-			string text1 = "Text: ";
-			int int1Length=text1.Length;
-			int int1consubLength=strText1.Length;
-			int int1ntFirst= strText1.ToString().IndexOf(text1);
-			int int1 = int1consubLength -int1ntFirst- int1Length;
-			string mes1 = strText1.Substring(int1ntFirst+int1Length,int1);
+			string itemText = sender.ToString();
+			string marker = "Text: ";
+			int markerLength=marker.Length;
+			int itemTextLength=itemText.Length;
+			int markerIndex= itemText.ToString().IndexOf(marker);
+			int captionLength = itemTextLength -markerIndex- markerLength;
+			string itemCaption = itemText.Substring(markerIndex+markerLength,captionLength);
 			ShowType="地址_直轄縣市";
-			DB_Show(mes1.ToString(),"地址_直轄縣市");	
+			DB_Show(itemCaption.ToString(),"地址_直轄縣市");	
 		}
 
 		/// <summary>
@@ -585,25 +585,23 @@ namespace proCRM
 			// the same table.
 			ds.Clear();
 			// 查詢資料庫內容
-			string Str1=DBShowType;
-			string Str2=ShowType;
 			// Only the value is stored here; refresh paths pass this field and the ShowType field
 			// back in to show the same list again.
 			this.DBShowType=DBShowType.ToString();
 			string commandStr = 
 				"SELECT AutoNo AS 編號 ,狀態 ,類別 ,姓名 ,性別 ,學歷 ,年齡 ,年齡身分 ,地址 ,公司名稱  FROM 名單查詢" ;
-			if (Str1!="全部")
+			if (DBShowType!="全部")
 			{
 				// OLE DB matches "?" placeholders by position, not by name, so the name given in
 				// AddWithValue has no effect.
-				commandStr+=" WHERE "+Str2.ToString()+" = ?";
+				commandStr+=" WHERE "+ShowType.ToString()+" = ?";
 			}
 			
 			OleDbConnection cn =new OleDbConnection(connStr);
 			OleDbDataAdapter myCommand = new OleDbDataAdapter(commandStr,cn);
-			if (Str1!="全部")
+			if (DBShowType!="全部")
 			{
-				myCommand.SelectCommand.Parameters.AddWithValue("?", Str1);
+				myCommand.SelectCommand.Parameters.AddWithValue("?", DBShowType);
 			}
 			myCommand.Fill(ds);
 			DataView myDataView = new DataView(ds.Tables[0]);
@@ -615,7 +613,7 @@ namespace proCRM
 			dataGrid1.RowHeaderWidth=20;
 			// When all rows are shown, the column part of this text is empty, because callers pass
 			// "" as ShowType.
-			this.statusBar1.Text=(" "+Str2.ToString()+" : [ "+Str1.ToString()+" ]   共  "+DBCount.ToString()+"  筆紀錄。");
+			this.statusBar1.Text=(" "+ShowType.ToString()+" : [ "+DBShowType.ToString()+" ]   共  "+DBCount.ToString()+"  筆紀錄。");
 		}
 
 		/// <summary>
