@@ -185,12 +185,12 @@ namespace proCRM
 
 
         /// <summary>
-        /// Ends the application for any value of x. Only the value 9 first shows the
+        /// Ends the application for any reason. Only the reason 9 first shows the
         /// too-many-failed-logins message; callers pass 1 after a database error, which already
         /// showed its own dialog.
         /// </summary>
-        private void THIS_OUT(int x) {
-            if (x == (9)) {
+        private void THIS_OUT(int reason) {
+            if (reason == 9) {
                 MessageBox.Show("登入錯誤次數過多，請結束後重新啟動。");
             }
             
