@@ -11,7 +11,7 @@ namespace proCRM.Tests
 
 		static T Get<T>(Form f, string name) { return Ui.Get<T>(f, name); }
 
-		// J4：新增名單：輸入姓名才出現 確定新增；新增後問是否再建一筆 (否 關閉)；輸入姓名後關閉會問是否儲存 (是 新增)。
+		// 新增名單：輸入姓名才出現 確定新增；新增後問是否再建一筆 (否 關閉)；輸入姓名後關閉會問是否儲存 (是 新增)。
 		[Fact]
 		public void NewContact()
 		{
@@ -39,7 +39,7 @@ namespace proCRM.Tests
 			});
 		}
 
-		// J4：新增失敗 (資料庫不在) 時只顯示錯誤，畫面與輸入的資料留下：確定新增不問下一筆，關閉時回答 是 也不關閉。
+		// 新增失敗 (資料庫不在) 時只顯示錯誤，畫面與輸入的資料留下：確定新增不問下一筆，關閉時回答 是 也不關閉。
 		[Fact]
 		public void FailedInsertKeepsContactForm()
 		{
@@ -74,7 +74,7 @@ namespace proCRM.Tests
 			return Ui.Find<Form_Call>();
 		}
 
-		// J5：按一下名單開啟編輯；狀態列顯示姓名、性別與年齡；縣市決定鄉鎮區清單；各按鈕寫入欄位；關閉時儲存。
+		// 按一下名單開啟編輯；狀態列顯示姓名、性別與年齡；縣市決定鄉鎮區清單；各按鈕寫入欄位；關閉時儲存。
 		[Fact]
 		public void EditContact()
 		{
@@ -127,7 +127,7 @@ namespace proCRM.Tests
 			});
 		}
 
-		// J6：在編輯畫面刪除：否 保留名單與畫面；是 刪除並關閉畫面。
+		// 在編輯畫面刪除：否 保留名單與畫面；是 刪除並關閉畫面。
 		[Fact]
 		public void DeleteFromContactForm()
 		{

@@ -18,7 +18,7 @@ namespace proCRM.Tests
 			};
 		}
 
-		// J11：選取含 人 資料表的檔案後執行匯入，逐筆列出並顯示總數；沒有 人 的檔案顯示格式錯誤；重新選取後可再匯入一次，總數重新計算。
+		// 選取含 人 資料表的檔案後執行匯入，逐筆列出並顯示總數；沒有 人 的檔案顯示格式錯誤；重新選取後可再匯入一次，總數重新計算。
 		[Fact]
 		public void ImportContacts()
 		{
@@ -71,7 +71,7 @@ namespace proCRM.Tests
 			});
 		}
 
-		// J12：下載匯入範例檔把範例檔的網址交給瀏覽器。
+		// 下載匯入範例檔把範例檔的網址交給瀏覽器。
 		[Fact]
 		public void DownloadTemplate()
 		{
@@ -86,7 +86,7 @@ namespace proCRM.Tests
 			});
 		}
 
-		// J13：編輯後可重整名單：不詢問就關閉名單視窗，開啟新的名單視窗，其檢索選單含編輯加入的值。
+		// 編輯後可重整名單：不詢問就關閉名單視窗，開啟新的名單視窗，其檢索選單含編輯加入的值。
 		[Fact]
 		public void RefreshList()
 		{

@@ -20,7 +20,7 @@ namespace proCRM.Tests
 
 		static string[] Sorted(params string[] texts) { Array.Sort(texts, StringComparer.Ordinal); return texts; }
 
-		// J3：名單視窗列出所有名單與筆數；四個檢索選單列出資料中的值 (地址只列多於一個字的)；選取即篩選，顯示所有則還原。
+		// 名單視窗列出所有名單與筆數；四個檢索選單列出資料中的值 (地址只列多於一個字的)；選取即篩選，顯示所有則還原。
 		[Fact]
 		public void ListShowsContactsAndFilterMenus()
 		{
@@ -47,7 +47,7 @@ namespace proCRM.Tests
 			});
 		}
 
-		// J14：密碼設定：確認不一致或舊密碼錯誤時不變更；正確時變更，並可用新密碼登入。
+		// 密碼設定：確認不一致或舊密碼錯誤時不變更；正確時變更，並可用新密碼登入。
 		[Fact]
 		public void PasswordChange()
 		{
@@ -79,7 +79,7 @@ namespace proCRM.Tests
 			});
 		}
 
-		// J15：版本說明顯示版本，確定關閉。
+		// 版本說明顯示版本，確定關閉。
 		[Fact]
 		public void AboutShowsVersion()
 		{
@@ -95,7 +95,7 @@ namespace proCRM.Tests
 			});
 		}
 
-		// J16：程式結束與關閉名單視窗都先詢問；否 保留視窗，是 結束程式。
+		// 程式結束與關閉名單視窗都先詢問；否 保留視窗，是 結束程式。
 		[Fact]
 		public void ExitAsksFirst()
 		{

@@ -5,7 +5,7 @@ namespace proCRM.Tests
 {
 	public class LoginTests
 	{
-		// J1：啟動畫面顯示版本並自行關閉，之後是登入視窗。
+		// 啟動畫面顯示版本並自行關閉，之後是登入視窗。
 		[Fact]
 		public void StartShowsSplashThenLogin()
 		{
@@ -22,7 +22,7 @@ namespace proCRM.Tests
 			});
 		}
 
-		// J2：在密碼框按 Enter 以正確密碼登入，開啟名單視窗並隱藏登入視窗。
+		// 在密碼框按 Enter 以正確密碼登入，開啟名單視窗並隱藏登入視窗。
 		[Fact]
 		public void EnterInPasswordBoxLogsIn()
 		{
@@ -38,7 +38,7 @@ namespace proCRM.Tests
 			});
 		}
 
-		// J2：密碼錯誤時提示並清空密碼框，帳號保留；第五次錯誤時提示次數過多並結束程式。
+		// 密碼錯誤時提示並清空密碼框，帳號保留；第五次錯誤時提示次數過多並結束程式。
 		[Fact]
 		public void WrongPasswordClearsBoxAndFifthTryEnds()
 		{
@@ -65,7 +65,7 @@ namespace proCRM.Tests
 			});
 		}
 
-		// J2：錯誤四次後第五次輸入正確密碼，照常登入，不提示次數過多。
+		// 錯誤四次後第五次輸入正確密碼，照常登入，不提示次數過多。
 		[Fact]
 		public void RightPasswordAfterFourFailuresLogsIn()
 		{
@@ -86,7 +86,7 @@ namespace proCRM.Tests
 			});
 		}
 
-		// J2：找不到資料庫時顯示錯誤對話框；回答 是 把產品網頁交給瀏覽器，程式結束。
+		// 找不到資料庫時顯示錯誤對話框；回答 是 把產品網頁交給瀏覽器，程式結束。
 		[Fact]
 		public void MissingDatabaseShowsErrorAndEnds()
 		{

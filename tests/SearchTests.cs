@@ -25,7 +25,7 @@ namespace proCRM.Tests
 
 		static bool Enabled(Form f) { return Ui.Get<MenuItem>(f, "menuItem_Del").Enabled && Ui.Get<MenuItem>(f, "menuItem_OPT_XML").Enabled; }
 
-		// J7：條件清單來自資料與固定清單；每次選取都以所有已填條件重新搜尋；匯出與刪除只在有結果時可用。
+		// 條件清單來自資料與固定清單；每次選取都以所有已填條件重新搜尋；匯出與刪除只在有結果時可用。
 		[Fact]
 		public void SearchWithCriteria()
 		{
@@ -48,7 +48,7 @@ namespace proCRM.Tests
 			}));
 		}
 
-		// J8：刪除找到的資料：確認訊息含筆數，之後這些資料不見，搜尋結果為零。
+		// 刪除找到的資料：確認訊息含筆數，之後這些資料不見，搜尋結果為零。
 		[Fact]
 		public void DeleteFoundRows()
 		{
@@ -69,7 +69,7 @@ namespace proCRM.Tests
 			});
 		}
 
-		// J9：匯出找到的資料到桌面的 proCRM_DB.xml。
+		// 匯出找到的資料到桌面的 proCRM_DB.xml。
 		[Fact]
 		public void ExportFoundRows()
 		{
@@ -93,7 +93,7 @@ namespace proCRM.Tests
 			Assert.DoesNotContain("李大華", xml);
 		}
 
-		// J10：從搜尋結果開啟編輯；關閉後搜尋結果與條件清單都更新。
+		// 從搜尋結果開啟編輯；關閉後搜尋結果與條件清單都更新。
 		[Fact]
 		public void EditFoundRow()
 		{
